@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class CheckInternetConnection
+{
+	public static bool InternetStatus()
+	{
+		return Application.internetReachability != NetworkReachability.NotReachable;
+	}
+}
