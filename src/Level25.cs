@@ -3,6 +3,7 @@ using UnityEngine;
 public class Level25 : MonoBehaviour
 {
 	public UIControllerScript uicontrol;
+	public GameControllerScript gameControl;
 	public RectTransform m_Key1;
 	public RectTransform m_Key2;
 	public RectTransform m_Key3;
@@ -49,6 +50,6 @@ public class Level25 : MonoBehaviour
 
 	public void LoseLife()
 	{
-		
+		gameControl.LoseALife();
 	}
 }

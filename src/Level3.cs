@@ -10,7 +10,7 @@ public class Level3 : MonoBehaviour
 	[SerializeField]
 	private List<Vector3> original2;
 
-	void Start()
+	void Awake()
 	{
 		foreach (RectTransform rt in candies) {
 			original1.Add (rt.position);
