@@ -90,11 +90,12 @@ public static class Commands
 		UIControllerScript ui = Find<UIControllerScript>("UIController");
 		AudioSource sound = Find<AudioSource>("Sound");
 		GameObject level = game.m_CurrentLevel;
+		string popUps = string.Join(",", Enumerable.Range(0, ui.m_PopUps.Count).Where(i => ui.m_PopUps[i].activeSelf));
 		string status = "level " + (level && level.activeSelf ? level.name.Substring(5) : "-")
 			+ " | lives " + game.m_Lives.text
 			+ " | coins " + Find<CoinsController>("Coins").m_Coins.text
 			+ " | checkpoint " + game.checkpoint
-			+ " | pop-ups " + string.Join(",", Enumerable.Range(0, ui.m_PopUps.Count).Where(i => ui.m_PopUps[i].activeSelf))
+			+ " | pop-ups " + (popUps == "" ? "-" : popUps)
 			+ " | buttons " + (ui.m_Buttons[0].interactable ? "on" : "off");
 		if (sound.isPlaying)
 		{
