@@ -13,13 +13,13 @@ public class Level39 : MonoBehaviour
 
     private void Update()
     {
-        // The level is won by waiting: three seconds of active play, or any frame where m_Active
-        // is false, triggers WinLevel.
+        // The level is won by waiting: three seconds of active play trigger WinLevel; while
+        // m_Active is false the wait is held.
         if (gameController.m_Active == true && levelTimer < 3)
         {
             levelTimer += Time.deltaTime;
         }
-        else
+        else if (gameController.m_Active == true)
         {
             WinLevel();
         }

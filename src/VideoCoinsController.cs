@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Globalization;
 
 using UnityEngine.UI;
 
@@ -29,7 +30,7 @@ public class VideoCoinsController : MonoBehaviour
 		}
 
 		calculateTime();
-		lastTime = DateTime.Parse(PlayerPrefs.GetString("tit_videocoins_time", "01/01/2010 00:00:00"));
+		lastTime = DateTime.Parse(PlayerPrefs.GetString("tit_videocoins_time", "01/01/2010 00:00:00"), CultureInfo.InvariantCulture);
 
 		if ((DateTime.Now - lastTime).TotalSeconds >= timeSec)
 		{
@@ -98,7 +99,7 @@ public class VideoCoinsController : MonoBehaviour
 			}
 			lastTime = DateTime.Now;
 			InvokeRepeating("updateCounter", 0, 1);
-			PlayerPrefs.SetString("tit_videocoins_time", lastTime.ToString());
+			PlayerPrefs.SetString("tit_videocoins_time", lastTime.ToString(CultureInfo.InvariantCulture));
 
 		}
 	}

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.Json;
@@ -125,7 +126,7 @@ public class GameTests
 		Do("tap VideoCoins clickOnVideoCoins;tap VideoCoins clickOnVideoCoins");
 		Assert.Equal(0, PlayerPrefs.GetInt("tit_videocoins"));
 		Assert.StartsWith("0h : 0", video.timeTxt.text);
-		PlayerPrefs.SetString("tit_videocoins_time", DateTime.Now.AddSeconds(-utilidades.videoEachGift[0]).ToString());
+		PlayerPrefs.SetString("tit_videocoins_time", DateTime.Now.AddSeconds(-utilidades.videoEachGift[0]).ToString(CultureInfo.InvariantCulture));
 		video.gameObject.SetActive(false);
 		video.gameObject.SetActive(true);
 		Do("tap VideoCoins clickOnVideoCoins");
@@ -180,9 +181,13 @@ public class GameTests
 	}
 
 	[Fact]
-	public void Level39RestartsItsWaitOnAWrongClick()
+	public void Level39WaitsOnlyInPlayAndRestartsOnAWrongClick()
 	{
 		Reach(39);
+		Game.m_Active = false;
+		Do("wait 4");
+		Assert.Equal("Level39", Level);
+		Game.m_Active = true;
 		Do("wait 2;tap Level39 WrongClick;wait 2");
 		Assert.Equal(("Level39", "2"), (Level, Game.m_Lives.text));
 		Do("wait 1.1");
