@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using System.Globalization;
 
 using UnityEngine.Purchasing;
 
@@ -36,12 +35,12 @@ public class CodelessPurchaserController : MonoBehaviour
 		switch (itemId){
 			case ITEM_1:
 				m_coinsController.RaiseCoins(5);
-				m_bbmaController.PrepareLoggedData(float.Parse("$0.99".Substring(1), CultureInfo.InvariantCulture));
+				m_bbmaController.PrepareLoggedData(0.99f);
 				OneSignal.SendTag("inapp_purchase1", "$0.99");
 				break;
 			case ITEM_2:
 				m_coinsController.RaiseCoins(12);
-				m_bbmaController.PrepareLoggedData(float.Parse("$1.99".Substring(1), CultureInfo.InvariantCulture));
+				m_bbmaController.PrepareLoggedData(1.99f);
 				OneSignal.SendTag("inapp_purchase2", "$1.99");
 				break;
 			case ITEM_3:
@@ -49,13 +48,13 @@ public class CodelessPurchaserController : MonoBehaviour
 					gameController.m_CurrentLevel.SendMessage("WinLevel");
 					uIController.ClosePopUp(2);
 				}
-				m_bbmaController.PrepareLoggedData(float.Parse("$0.99".Substring(1), CultureInfo.InvariantCulture));
+				m_bbmaController.PrepareLoggedData(0.99f);
 				OneSignal.SendTag("inapp_purchase3", "$0.99");
 				break;
 			case ITEM_4:
 				PlayerPrefs.SetInt("tit_noads", 1);
 				noADS.GetNoAds();
-				m_bbmaController.PrepareLoggedData(float.Parse("$0.99".Substring(1), CultureInfo.InvariantCulture));
+				m_bbmaController.PrepareLoggedData(0.99f);
 				OneSignal.SendTag("inapp_purchase4", "$0.99");
 				break;
 			default:
